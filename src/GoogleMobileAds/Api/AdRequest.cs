@@ -1,0 +1,9 @@
+namespace GoogleMobileAds.Api
+{
+    /// <summary>
+    /// A request for an ad, passed to LoadAd.
+    /// </summary>
+    public class AdRequest
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace GoogleMobileAds.Api
+{
+    /// <summary>
+    /// The size of a Banner view.
+    /// </summary>
+    public class AdSize
+    {
+    }
+}
