@@ -14,13 +14,13 @@ public class Escena {
 	readonly Dictionary<string, Sprite> sprites = new Dictionary<string, Sprite> ();
 
 	public Escena () {
-		Objeto ("camara").transform.position = new Vector3 (0, 0, -10);
-		Objeto ("botonanuncios");
-		Objeto ("anuncio");
-		Objeto ("horquilla").AddComponent<SpriteRenderer> ();
-		Objeto ("cadena").AddComponent<SpriteRenderer> ();
+		escena.Create ("camara").transform.position = new Vector3 (0, 0, -10);
+		escena.Create ("botonanuncios");
+		escena.Create ("anuncio");
+		escena.Create ("horquilla").AddComponent<SpriteRenderer> ();
+		escena.Create ("cadena").AddComponent<SpriteRenderer> ();
 		foreach (var ancla in new[] { "posRuedaTrasera", "posRuedaDelantera", "posPlato", "possillin", "posmanillar" })
-			Objeto (ancla);
+			escena.Create (ancla);
 		Parte<cuadrosScript> ("cuadro", null).AddComponent<SpriteRenderer> ();
 		Parte<manillarscript> ("manillar", "posmanillar");
 		Parte<platocadenabielascript> ("plato", "posPlato");
@@ -31,17 +31,15 @@ public class Escena {
 
 	public GameObject this [string nombre] => escena.gameObjects.FirstOrDefault (o => o.name == nombre);
 
-	GameObject Objeto (string nombre) => escena.Create (nombre);
-
 	/// <summary>Each part has its own colores, boton and panel, hidden at first; posicion is its anchor.</summary>
 	GameObject Parte<T> (string nombre, string ancla) where T : MonoBehaviour, new() {
-		var parte = Objeto (nombre);
+		var parte = escena.Create (nombre);
 		var script = parte.AddComponent<T> ();
 		foreach (var campo in typeof (T).GetFields ()) {
 			if (campo.FieldType == typeof (Sprite))
 				campo.SetValue (script, sprites.TryGetValue (campo.Name, out var sprite) ? sprite : sprites[campo.Name] = new Sprite { name = campo.Name });
 			else if (campo.Name is "colores" or "boton" or "panel") {
-				var propio = Objeto (nombre + "." + campo.Name);
+				var propio = escena.Create (nombre + "." + campo.Name);
 				propio.SetActive (false);
 				campo.SetValue (script, propio);
 			} else
