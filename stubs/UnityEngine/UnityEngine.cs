@@ -80,7 +80,7 @@ namespace UnityEngine {
 	public class Scene {
 		readonly List<GameObject> objects = new List<GameObject> ();
 		readonly List<(decimal wake, IEnumerator routine)> waiting = new List<(decimal, IEnumerator)> ();
-		public decimal time { get; private set; }
+		decimal time;
 		public IReadOnlyList<GameObject> gameObjects => objects;
 
 		public GameObject Create (string name) {
