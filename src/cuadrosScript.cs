@@ -90,8 +90,9 @@ public class cuadrosScript : MonoBehaviour {
 		//cuando estamos en la tienda , la bici vuelve a la posicion centrada y la vuelta a los colores originales
 		else if(estamosEnTienda == true && estamosCambiando == false){
 			// Restores everything the first branch hid; colores and boton are hidden here directly
-			// because the coroutine has already shown them.
+			// because the coroutine may have shown them; one still waiting is stopped.
 			botonanuncios.SetActive (true);
+			StopAllCoroutines ();
 			colores.SetActive (false);
 			boton.SetActive(false);
 			camara.transform.position = new Vector3(0,0,-10);

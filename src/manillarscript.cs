@@ -64,6 +64,7 @@ public class manillarscript : MonoBehaviour {
 		//cuando estamos en la tienda , la bici vuelve a la posicion centrada y la vuelta a los colores originales
 		else if(estamosEnTienda == true && estamosCambiando == false){
 			botonanuncios.SetActive (true);
+			StopAllCoroutines ();
 			colores.SetActive (false);
 			boton.SetActive(false);
 			camara.transform.position = new Vector3(0,0,-10);

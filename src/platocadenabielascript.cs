@@ -38,6 +38,7 @@ public class platocadenabielascript : MonoBehaviour {
 		}
 		else if(estamosEnTienda == true){
 			botonanuncios.SetActive (true);
+			StopAllCoroutines ();
 			anuncio.SetActive (true);
 			colores.SetActive (false);
 			camara.transform.position = new Vector3(0,0,-10);

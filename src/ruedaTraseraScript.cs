@@ -65,6 +65,7 @@ public class ruedaTraseraScript : MonoBehaviour {
 		}
 		else if(estamosEnTienda == true && estamosCambiando == false){
 			botonanuncios.SetActive (true);
+			StopAllCoroutines ();
 			colores.SetActive (false);
 			boton.SetActive(false);
 			camara.transform.position = new Vector3(0,0,-10);

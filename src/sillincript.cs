@@ -33,6 +33,7 @@ public class sillincript : MonoBehaviour {
 		}
 		else if(estamosEnTienda == true){
 			botonanuncios.SetActive (true);
+			StopAllCoroutines ();
 			colores.SetActive (false);
 			camara.transform.position = new Vector3(0,0,-10);
 			transform.position = posicion.transform.position;

@@ -17,8 +17,11 @@ public class TrabajosTest {
 	void Vistos (bool esperado, params string[] nombres) => Assert.All (nombres, n => Assert.Equal (esperado, escena[n].activeSelf));
 
 	/// <summary>Entering a shop: camera and part moved, buttons only once 0.1 s has passed, and
-	/// the part not snapped back to its anchor meanwhile.</summary>
+	/// the part not snapped back to its anchor meanwhile. First a quick second tap leaves the shop, and
+	/// no button comes back in the main view.</summary>
 	void Entrar (string parte, string posicion, params string[] botones) {
+		Ordenes ("tap " + parte, "tap " + parte, "wait 0.1");
+		Vistos (false, botones);
 		Ordenes ("tap " + parte);
 		Assert.Equal ("(-100, 0, -10)", Posicion ("camara"));
 		Assert.Equal ("(1.25, 1.25, 0)", Escala (parte));

@@ -49,7 +49,8 @@ namespace UnityEngine {
 
 	public class MonoBehaviour : Component {
 		internal bool started;
-		public void StartCoroutine (IEnumerator routine) => gameObject.scene.Resume (routine);
+		public void StartCoroutine (IEnumerator routine) => gameObject.scene.Resume (this, routine);
+		public void StopAllCoroutines () => gameObject.scene.waiting.RemoveAll (w => w.owner == this);
 	}
 
 	public class GameObject : Object {
@@ -79,7 +80,7 @@ namespace UnityEngine {
 	/// <summary>What the engine does for the scripts: one scene's objects, its clock and its frames.</summary>
 	public class Scene {
 		readonly List<GameObject> objects = new List<GameObject> ();
-		readonly List<(decimal wake, IEnumerator routine)> waiting = new List<(decimal, IEnumerator)> ();
+		internal readonly List<(decimal wake, MonoBehaviour owner, IEnumerator routine)> waiting = new List<(decimal, MonoBehaviour, IEnumerator)> ();
 		decimal time;
 		public IReadOnlyList<GameObject> gameObjects => objects;
 
@@ -103,12 +104,12 @@ namespace UnityEngine {
 			var due = waiting.Where (w => w.wake <= time).ToList ();
 			waiting.RemoveAll (w => w.wake <= time);
 			foreach (var w in due)
-				Resume (w.routine);
+				Resume (w.owner, w.routine);
 		}
 
-		internal void Resume (IEnumerator routine) {
+		internal void Resume (MonoBehaviour owner, IEnumerator routine) {
 			if (routine.MoveNext ())
-				waiting.Add ((time + (decimal)((WaitForSeconds)routine.Current).seconds, routine));
+				waiting.Add ((time + (decimal)((WaitForSeconds)routine.Current).seconds, owner, routine));
 		}
 
 		internal static void Call (MonoBehaviour script, string method) =>
